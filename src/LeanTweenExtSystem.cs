@@ -157,9 +157,10 @@ public static class LeanTweenExtSystem
 
     public static LTDescr TweenColor(this SpriteRenderer sprite, Color toColor)
     {
-        // No update callback is attached, so sprite.color is never written unless the caller adds
-        // one.
-        return LeanTween.value(sprite.gameObject, sprite.color, toColor, 1f);
+        return LeanTween.value(sprite.gameObject, sprite.color, toColor, 1f).setOnUpdate((Color v) =>
+        {
+            sprite.color = v;
+        });
     }
 
     public static LTDescr TweenAlpha(this SpriteRenderer sprite, float to)
