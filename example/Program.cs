@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 // Does the engine's part for a few jobs: makes the objects, starts the tweens, pumps the frames at
-// 50 frames a second for one second, and prints the values reached.
+// 50 frames a second for one second with a physics step after each, and prints the values reached.
 var material = new Material { color = new Color(1, 0, 0, 1) };
 material.TweenColor(new Color(0, 0, 1, 1));
 material.TweenFloat("_Glossiness", 0.8f);
@@ -17,7 +17,10 @@ box.TweenStretchTo(6f, StretchTween.Axis.XZ);
 
 Time.deltaTime = 0.02f;
 for (var frame = 0; frame < 50; frame++)
+{
     LeanTween.update();
+    Physics.Simulate(Time.deltaTime);
+}
 
 Console.WriteLine($"material colour {material.color}, _Glossiness {material.GetFloat("_Glossiness"):0.##}");
 Console.WriteLine($"body moved 2 forward while facing +X: {body.position}");

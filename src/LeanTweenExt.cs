@@ -41,12 +41,4 @@ public static class LeanTweenExt
         ltDescr.from.w = alpha;
         return ltDescr;
     }
-
-    /// <summary>
-    /// Hands the LTDescr itself to an update that takes an object, e.g. to read its time.
-    /// </summary>
-    public static LTDescr setOnUpdateParmaSelf(this LTDescr ltDescr)
-    {
-        return ltDescr.setOnUpdateParam(ltDescr);
-    }
 }

@@ -97,8 +97,8 @@ public static class LeanTweenExtSystem
     {
         var from = _mat.GetVector(property);
 
-        // The Vector2 is interpolated through a Color value; z and w of the written vector are 0.
-        return LeanTween.value(LeanTween.tweenEmpty, (Vector2)from, to, 1f).setOnUpdate((Color v) =>
+        // Only x and y are tweened; z and w of the written vector are 0.
+        return LeanTween.value(LeanTween.tweenEmpty, (Vector2)from, to, 1f).setOnUpdate((Vector2 v) =>
         {
             _mat.SetVector(property, v);
         });
@@ -107,8 +107,8 @@ public static class LeanTweenExtSystem
     {
         var from = _mat.GetVector(property);
 
-        // The Vector3 is interpolated through a Color value; w of the written vector is 0.
-        return LeanTween.value(LeanTween.tweenEmpty, (Vector3)from, to, 1f).setOnUpdate((Color v) =>
+        // Only x, y and z are tweened; w of the written vector is 0.
+        return LeanTween.value(LeanTween.tweenEmpty, (Vector3)from, to, 1f).setOnUpdate((Vector3 v) =>
         {
             _mat.SetVector(property, v);
         });
@@ -183,26 +183,14 @@ public static class LeanTweenExtSystem
         var from = rgBody.position;
         // Distance is measured from the Rigidbody position, while the X/Y/Z and By variants build
         // their targets from transform.position.
-        var direction = to - from;
 
         var ltDesc = LeanTween.value(rgBody.transform.gameObject, from, to, 1f);
 
-        // The update callback needs the LTDescr passed as its second argument to read the tween's
-        // time.
-        ltDesc = ltDesc.setOnUpdateParmaSelf();
-
-        return ltDesc.setOnUpdate((Vector3 v, object ltdesc) =>
+        return ltDesc.setOnUpdate((Vector3 v) =>
         {
-            // Fraction of the tween's duration covered by this frame, e.g. deltaTime 0.02 with
-            // time 2 gives 0.01; InverseLerp clamps it to 0..1.
-            var timer = Mathf.InverseLerp(0, ((LTDescr)ltdesc).time, Time.deltaTime);
-
-            var deltaDesc = Vector3.Lerp(Vector3.zero, direction, timer);
-
-            // Moves by a per-frame share of the whole start-to-target distance rather than setting
-            // the tweened value, so the body ends near the target only if the frames add up to the
-            // full duration and nothing else moves it.
-            rgBody.MovePosition(rgBody.position + deltaDesc);
+            // MovePosition takes effect at the next physics step, so each frame hands on the tweened
+            // point itself, not a step from rgBody.position.
+            rgBody.MovePosition(v);
         });
     }
 

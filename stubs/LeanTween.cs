@@ -1,6 +1,7 @@
 // Stand-in for LeanTween, the tween engine, which no registry serves: value tweens that really
 // interpolate, linearly, one value of up to four components (x, y, z, w; a Color's r, g, b, a), with
-// the members this library calls. The caller is the engine: it sets Time.deltaTime and calls
+// the members this library calls. As in LeanTween, an update runs only when it takes the kind of
+// value the tween was made with. The caller is the engine: it sets Time.deltaTime and calls
 // LeanTween.update() once a frame.
 using System;
 using System.Collections.Generic;
@@ -32,15 +33,16 @@ public static class LeanTween
     public static LTDescr value(float from, float to, float time) => value(tweenEmpty, from, to, time);
 
     public static LTDescr value(GameObject gameObject, float from, float to, float time) =>
-        Add(new Vector4(from, 0, 0, 0), new Vector4(to, 0, 0, 0), time);
+        Add(typeof(float), new Vector4(from, 0, 0, 0), new Vector4(to, 0, 0, 0), time);
 
     public static LTDescr value(GameObject gameObject, Vector2 from, Vector2 to, float time) =>
-        Add(new Vector4(from.x, from.y, 0, 0), new Vector4(to.x, to.y, 0, 0), time);
+        Add(typeof(Vector2), new Vector4(from.x, from.y, 0, 0), new Vector4(to.x, to.y, 0, 0), time);
 
     public static LTDescr value(GameObject gameObject, Vector3 from, Vector3 to, float time) =>
-        Add(new Vector4(from.x, from.y, from.z, 0), new Vector4(to.x, to.y, to.z, 0), time);
+        Add(typeof(Vector3), new Vector4(from.x, from.y, from.z, 0), new Vector4(to.x, to.y, to.z, 0), time);
 
-    public static LTDescr value(GameObject gameObject, Color from, Color to, float time) => Add(from, to, time);
+    public static LTDescr value(GameObject gameObject, Color from, Color to, float time) =>
+        Add(typeof(Color), from, to, time);
 
     public static LTSeq sequence() => new LTSeq();
 
@@ -56,9 +58,9 @@ public static class LeanTween
         }
     }
 
-    private static LTDescr Add(Vector4 from, Vector4 to, float time)
+    private static LTDescr Add(Type type, Vector4 from, Vector4 to, float time)
     {
-        var tween = new LTDescr { from = from, to = to, time = time };
+        var tween = new LTDescr { type = type, from = from, to = to, time = time };
         tweens.Add(tween);
         return tween;
     }
@@ -70,23 +72,15 @@ public class LTDescr
     public Vector4 from;
     internal Vector4 to;
     internal float delay;
+    internal Type type;
+    private Type onUpdateType;
     private float passed;
-    private object onUpdateParam;
     private Action<Vector4> onUpdate;
 
-    public LTDescr setOnUpdate(Action<float> onUpdate) => Set(v => onUpdate(v.x));
-    public LTDescr setOnUpdate(Action<Vector2> onUpdate) => Set(v => onUpdate(new Vector2(v.x, v.y)));
-    public LTDescr setOnUpdate(Action<Vector3> onUpdate) => Set(v => onUpdate(new Vector3(v.x, v.y, v.z)));
-    public LTDescr setOnUpdate(Action<Color> onUpdate) => Set(v => onUpdate(new Color(v.x, v.y, v.z, v.w)));
-
-    public LTDescr setOnUpdate(Action<Vector3, object> onUpdate) =>
-        Set(v => onUpdate(new Vector3(v.x, v.y, v.z), onUpdateParam));
-
-    public LTDescr setOnUpdateParam(object onUpdateParam)
-    {
-        this.onUpdateParam = onUpdateParam;
-        return this;
-    }
+    public LTDescr setOnUpdate(Action<float> onUpdate) => Set(typeof(float), v => onUpdate(v.x));
+    public LTDescr setOnUpdate(Action<Vector2> onUpdate) => Set(typeof(Vector2), v => onUpdate(new Vector2(v.x, v.y)));
+    public LTDescr setOnUpdate(Action<Vector3> onUpdate) => Set(typeof(Vector3), v => onUpdate(new Vector3(v.x, v.y, v.z)));
+    public LTDescr setOnUpdate(Action<Color> onUpdate) => Set(typeof(Color), v => onUpdate(new Color(v.x, v.y, v.z, v.w)));
 
     public LTDescr setFrom(float from)
     {
@@ -94,8 +88,9 @@ public class LTDescr
         return this;
     }
 
-    private LTDescr Set(Action<Vector4> update)
+    private LTDescr Set(Type type, Action<Vector4> update)
     {
+        onUpdateType = type;
         onUpdate = update;
         return this;
     }
@@ -111,8 +106,9 @@ public class LTDescr
             return false;
 
         t = Math.Min(t, 1f);
-        onUpdate?.Invoke(t == 1f ? to : new Vector4(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t,
-            from.z + (to.z - from.z) * t, from.w + (to.w - from.w) * t));
+        if (onUpdateType == type)
+            onUpdate?.Invoke(t == 1f ? to : new Vector4(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t,
+                from.z + (to.z - from.z) * t, from.w + (to.w - from.w) * t));
         return t == 1f;
     }
 }

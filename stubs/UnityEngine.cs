@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.Animations), which no
 // registry serves: plain values and components with only the members this library calls, so its
 // code runs outside the engine. The caller does the engine's part: it sets Time.deltaTime, reports
-// the buttons of each frame to Input and pumps the tween frames.
+// the buttons of each frame to Input, pumps the tween frames and runs the physics steps.
 using System;
 using System.Collections.Generic;
 
@@ -35,7 +35,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 one => new Vector3(1, 1, 1);
 
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
@@ -73,6 +72,8 @@ namespace UnityEngine
 
         public static Vector4 operator *(float d, Vector4 a) => new Vector4(d * a.x, d * a.y, d * a.z, d * a.w);
 
+        public static implicit operator Vector4(Vector2 v) => new Vector4(v.x, v.y, 0, 0);
+        public static implicit operator Vector4(Vector3 v) => new Vector4(v.x, v.y, v.z, 0);
         public static explicit operator Vector2(Vector4 v) => new Vector2(v.x, v.y);
         public static explicit operator Vector3(Vector4 v) => new Vector3(v.x, v.y, v.z);
     }
@@ -128,9 +129,6 @@ namespace UnityEngine
         public const float Deg2Rad = MathF.PI / 180f;
 
         public static float Sqrt(float f) => MathF.Sqrt(f);
-
-        public static float InverseLerp(float a, float b, float value) =>
-            a == b ? 0f : Math.Clamp((value - a) / (b - a), 0f, 1f);
     }
 
     public static class Time
@@ -230,17 +228,40 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Moves its transform directly: there is no physics step to wait for.
+    /// MovePosition takes effect at the next physics step, Physics.Simulate; until then position
+    /// stays where it was.
     /// </summary>
     public class Rigidbody : Component
     {
+        internal static readonly List<Rigidbody> moved = new List<Rigidbody>();
+        internal Vector3 target;
+
         public Vector3 position
         {
             get => transform.position;
             set => transform.position = value;
         }
 
-        public void MovePosition(Vector3 position) => transform.position = position;
+        public void MovePosition(Vector3 position)
+        {
+            target = position;
+            if (!moved.Contains(this))
+                moved.Add(this);
+        }
+    }
+
+    public static class Physics
+    {
+        /// <summary>
+        /// Runs one physics step: each body moved since the last one reaches its last MovePosition
+        /// target.
+        /// </summary>
+        public static void Simulate(float step)
+        {
+            foreach (var body in Rigidbody.moved)
+                body.position = body.target;
+            Rigidbody.moved.Clear();
+        }
     }
 
     public struct GradientColorKey

@@ -17,13 +17,17 @@ public class JobTests
     internal static readonly Color White = new Color(1, 1, 1, 1), Red = new Color(1, 0, 0, 1), Blue = new Color(0, 0, 1, 1);
 
     /// <summary>
-    /// Pumps the tween frames for the given seconds, a quarter second a frame.
+    /// Pumps the tween frames for the given seconds, a quarter second a frame, a physics step after
+    /// each.
     /// </summary>
     internal static void Frames(float seconds)
     {
         Time.deltaTime = 0.25f;
         for (var t = 0f; t < seconds; t += Time.deltaTime)
+        {
             LeanTween.update();
+            Physics.Simulate(Time.deltaTime);
+        }
     }
 
     internal static T Make<T>() where T : Component, new() => new GameObject().AddComponent<T>();
@@ -98,6 +102,16 @@ public class JobTests
         body.TweenLocalPosByZ(2f);
         Frames(1f);
         Assert.Equal(new Vector3(4, 0, 4), body.position);
+
+        // Two frames a physics step: the body moves only at the step.
+        body.TweenMoveX(0f);
+        for (var frame = 1; frame <= 4; frame++)
+        {
+            LeanTween.update();
+            if (frame % 2 == 0)
+                Physics.Simulate(0.5f);
+        }
+        Assert.Equal(new Vector3(0, 0, 4), body.position);
     }
 
     [Fact]

@@ -121,7 +121,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void MoveSharesFollowTweenTime()
+    public void MoveFollowsTweenTime()
     {
         var body = Make<Rigidbody>();
 
