@@ -73,7 +73,6 @@ public class LTDescr
     internal Vector4 to;
     internal float delay;
     internal Type type;
-    private Type onUpdateType;
     private float passed;
     private Action<Vector4> onUpdate;
 
@@ -90,8 +89,8 @@ public class LTDescr
 
     private LTDescr Set(Type type, Action<Vector4> update)
     {
-        onUpdateType = type;
-        onUpdate = update;
+        if (type == this.type)
+            onUpdate = update;
         return this;
     }
 
@@ -106,9 +105,8 @@ public class LTDescr
             return false;
 
         t = Math.Min(t, 1f);
-        if (onUpdateType == type)
-            onUpdate?.Invoke(t == 1f ? to : new Vector4(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t,
-                from.z + (to.z - from.z) * t, from.w + (to.w - from.w) * t));
+        onUpdate?.Invoke(t == 1f ? to : new Vector4(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t,
+            from.z + (to.z - from.z) * t, from.w + (to.w - from.w) * t));
         return t == 1f;
     }
 }

@@ -233,8 +233,7 @@ namespace UnityEngine
     /// </summary>
     public class Rigidbody : Component
     {
-        internal static readonly List<Rigidbody> moved = new List<Rigidbody>();
-        internal Vector3 target;
+        internal static readonly Dictionary<Rigidbody, Vector3> moved = new Dictionary<Rigidbody, Vector3>();
 
         public Vector3 position
         {
@@ -242,12 +241,7 @@ namespace UnityEngine
             set => transform.position = value;
         }
 
-        public void MovePosition(Vector3 position)
-        {
-            target = position;
-            if (!moved.Contains(this))
-                moved.Add(this);
-        }
+        public void MovePosition(Vector3 position) => moved[this] = position;
     }
 
     public static class Physics
@@ -258,8 +252,8 @@ namespace UnityEngine
         /// </summary>
         public static void Simulate(float step)
         {
-            foreach (var body in Rigidbody.moved)
-                body.position = body.target;
+            foreach (var (body, target) in Rigidbody.moved)
+                body.position = target;
             Rigidbody.moved.Clear();
         }
     }
