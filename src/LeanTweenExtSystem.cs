@@ -181,12 +181,10 @@ public static class LeanTweenExtSystem
     public static LTDescr TweenMove(this Rigidbody rgBody, Vector3 to)
     {
         var from = rgBody.position;
-        // Distance is measured from the Rigidbody position, while the X/Y/Z and By variants build
+        // The tween starts from the Rigidbody position, while the X/Y/Z and By variants build
         // their targets from transform.position.
 
-        var ltDesc = LeanTween.value(rgBody.transform.gameObject, from, to, 1f);
-
-        return ltDesc.setOnUpdate((Vector3 v) =>
+        return LeanTween.value(rgBody.transform.gameObject, from, to, 1f).setOnUpdate((Vector3 v) =>
         {
             // MovePosition takes effect at the next physics step, so each frame hands on the tweened
             // point itself, not a step from rgBody.position.
