@@ -37,10 +37,10 @@ public static class ScaleUtil
 
         // The result is built fresh, so the old sizes of the two other axes are dropped and both
         // become this shared value.
-        var ortherAxis = StretchTo(scale, axisInput);
-        if (byAxis == StretchTween.Axis.X) return new Vector3(axisInput, ortherAxis, ortherAxis);
-        if (byAxis == StretchTween.Axis.Y) return new Vector3(ortherAxis, axisInput, ortherAxis);
-        if (byAxis == StretchTween.Axis.Z) return new Vector3(ortherAxis, ortherAxis, axisInput);
+        var otherAxis = StretchTo(scale, axisInput);
+        if (byAxis == StretchTween.Axis.X) return new Vector3(axisInput, otherAxis, otherAxis);
+        if (byAxis == StretchTween.Axis.Y) return new Vector3(otherAxis, axisInput, otherAxis);
+        if (byAxis == StretchTween.Axis.Z) return new Vector3(otherAxis, otherAxis, axisInput);
 
         // NONE and the two-axis values fall through unchanged.
         return scale;
