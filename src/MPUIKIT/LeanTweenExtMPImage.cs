@@ -340,7 +340,7 @@ namespace MPUIKIT
         /// </summary>
         public static LTDescr TweenSideCount(this MPImageBasic img, float to)
         {
-            return LeanTweenExt.Tween(img, (float)img.NStarPolygonSideCount, to).setOnUpdate(v => img.NStarPolygonSideCount = (int)v);
+            return LeanTweenExt.Tween(img, img.NStarPolygonSideCount, to).setOnUpdate(v => img.NStarPolygonSideCount = (int)v);
         }
         
         public static LTDescr TweenSideCount(this MPImageBasic img, Vector2 range)
@@ -408,8 +408,8 @@ namespace MPUIKIT
         }
 
         /// <summary>
-        /// Passes the stored SideCount directly to the tween, with no cast and no truncation,
-        /// unlike the MPImageBasic version.
+        /// Passes the stored SideCount directly to the tween, with no truncation, unlike the
+        /// MPImageBasic version.
         /// </summary>
         public static LTDescr TweenSideCount(this MPImage image, float to)
         {
